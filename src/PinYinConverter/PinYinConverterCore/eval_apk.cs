@@ -44,7 +44,7 @@ class HomophoneDictionary
 	internal HomophoneEntry GetHomophone(int index)
 	{
 		if (index < 0 || index >= Count)
-			throw new ArgumentOutOfRangeException("index", eval_apf.eval_a());
+			throw new ArgumentOutOfRangeException("index", AssemblyResource.IndexOutOfRange);
 		return Homophones[index];
 	}
 	

@@ -56,7 +56,7 @@ class PinyinDictionary
 	internal PinyinEntry GetPinyin(int index)
 	{
 		if (index < 0 || index >= Count)
-			throw new ArgumentOutOfRangeException("index", eval_apf.eval_a());
+			throw new ArgumentOutOfRangeException("index", AssemblyResource.IndexOutOfRange);
 		return Pinyins[index];
 	}
 }

@@ -45,7 +45,7 @@ class StrokeDictionary
 	internal StrokeEntry GetStrokeByIndex(int index)
 	{
 		if (index < 0 || index >= Count)
-			throw new ArgumentOutOfRangeException("index", eval_apf.eval_a());
+			throw new ArgumentOutOfRangeException("index", AssemblyResource.IndexOutOfRange);
 		return StrokeEntries[index];
 	}
 	
