@@ -9,8 +9,10 @@ class Program
 			try
 			{
 				ChineseChar chineseChar = new ChineseChar(c);
-				Console.WriteLine("{0} {1} strokes:{2} homophones:{3} same strokes:{4}", c, string.Join(",", chineseChar.Pinyins),
-					chineseChar.StrokeNumber, ChineseChar.GetChars(chineseChar.Pinyins[0]).Length, ChineseChar.GetChars(chineseChar.StrokeNumber).Length);
+				string[] pinyins = chineseChar.Pinyins;
+				short strokeNumber = chineseChar.StrokeNumber;
+				Console.WriteLine("{0} {1} strokes:{2} homophones:{3} same strokes:{4}", c, string.Join(",", pinyins),
+					strokeNumber, ChineseChar.GetChars(pinyins[0]).Length, ChineseChar.GetChars(strokeNumber).Length);
 			}
 			catch (NotSupportedException e)
 			{

@@ -47,8 +47,11 @@ class DictionaryBuilder
 			readings[c] = new List<string>();
 		foreach (string item in value.Split(' '))
 			foreach (string reading in item.Substring(item.IndexOf(':') + 1).Split(','))
-				if (!readings[c].Contains(ToPinyin(reading)))
-					readings[c].Add(ToPinyin(reading));
+			{
+				string pinyin = ToPinyin(reading);
+				if (!readings[c].Contains(pinyin))
+					readings[c].Add(pinyin);
+			}
 	}
 
 	/// <summary>
