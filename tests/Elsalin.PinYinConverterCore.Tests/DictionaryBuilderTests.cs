@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
@@ -40,5 +41,25 @@ public class DictionaryBuilderTests
 		Assert.Equal(new[] { '中' }, strokes.GetStroke(4).Chars);
 		Assert.Equal(new[] { '绿' }, strokes.GetStroke(11).Chars);
 		Assert.Null(strokes.GetStroke(12));
+	}
+
+	[Fact]
+	public void StrokeEntryWithoutCharsReadsBack()
+	{
+		StrokeDictionary dictionary = new StrokeDictionary();
+		dictionary.StrokeEntries = new List<StrokeEntry>
+		{
+			new StrokeEntry { StrokeCount = 1, CharCount = 0, Chars = new char[0] },
+			new StrokeEntry { StrokeCount = 4, CharCount = 1, Chars = new[] { '中' } },
+		};
+		dictionary.Count = 2;
+		MemoryStream stream = new MemoryStream();
+		BinaryWriter writer = new BinaryWriter(stream);
+		writer.Write(0);
+		dictionary.Serialize(writer);
+		stream.Position = 0;
+		StrokeDictionary read = StrokeDictionary.Deserialize(new BinaryReader(stream));
+		Assert.Empty(read.GetStroke(1).Chars);
+		Assert.Equal(new[] { '中' }, read.GetStroke(4).Chars);
 	}
 }

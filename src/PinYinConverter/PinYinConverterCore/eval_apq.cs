@@ -18,8 +18,6 @@ class StrokeEntry
 
 	internal void Serialize(BinaryWriter writer)
 	{
-		if (CharCount == 0)
-			return;
 		writer.Write(StrokeCount);
 		writer.Write(CharCount);
 		writer.Write(Chars);
