@@ -13,7 +13,7 @@ internal class AssemblyResource {
     internal static global::System.Resources.ResourceManager ResourceManager {
         get {
             if ((AssemblyResource.resourceMan == null)) {
-                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("eval_apf", typeof(AssemblyResource).Assembly);
+                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("AssemblyResource", typeof(AssemblyResource).Assembly);
                 AssemblyResource.resourceMan = temp;
             }
             return AssemblyResource.resourceMan;
