@@ -53,7 +53,7 @@ internal class CharDictionary {
         dictionary.Length = br.ReadInt32();
         dictionary.Count = br.ReadInt32();
         dictionary.Offset = br.ReadInt16();
-        br.ReadBytes(24);
+        br.ReadBytes(dictionary.Reserved.Length);
         dictionary.CharUnitTable = new System.Collections.Generic.List<CharUnit>();
         for (int i = 0; (i < dictionary.Count); i = (i + 1)) {
             dictionary.CharUnitTable.Add(CharUnit.Deserialize(br));

@@ -30,7 +30,7 @@ class HomophoneDictionary
 		result.Length = reader.ReadInt32();
 		result.Count = reader.ReadInt16();
 		result.Offset = reader.ReadInt16();
-		reader.ReadBytes(8);
+		reader.ReadBytes(result.Reserved.Length);
 		result.Homophones = new List<HomophoneEntry>();
 		for (int i = 0; i < result.Count; i++)
 		{

@@ -30,7 +30,7 @@ class PinyinDictionary
 		result.Length = reader.ReadInt16();
 		result.Count = reader.ReadInt16();
 		result.Offset = reader.ReadInt16();
-		reader.ReadBytes(8);
+		reader.ReadBytes(result.Reserved.Length);
 		result.Pinyins = new List<PinyinEntry>();
 		for (int i = 0; i < result.Count; i++)
 		{

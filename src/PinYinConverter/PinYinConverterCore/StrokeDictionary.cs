@@ -31,7 +31,7 @@ class StrokeDictionary
 		result.Length = reader.ReadInt32();
 		result.Count = reader.ReadInt32();
 		result.Offset = reader.ReadInt16();
-		reader.ReadBytes(24);
+		reader.ReadBytes(result.Reserved.Length);
 		result.StrokeEntries = new List<StrokeEntry>();
 		for (int i = 0; i < result.Count; i++)
 		{
@@ -51,7 +51,7 @@ class StrokeDictionary
 	
 	internal StrokeEntry GetStroke(int strokeNum)
 	{
-		if (strokeNum <= 0 || strokeNum > 48)
+		if (strokeNum <= 0 || strokeNum > MaxStrokeNumber)
 			throw new ArgumentOutOfRangeException("strokeNum");
 		StrokeMatcher matcher = new StrokeMatcher(strokeNum);
 		return StrokeEntries.Find(matcher.Matches);
