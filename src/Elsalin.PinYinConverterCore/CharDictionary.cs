@@ -26,18 +26,18 @@ internal class CharDictionary {
     /// <summary>
     /// 汉字对象列表
     /// </summary>
-    internal System.Collections.Generic.List<CharUnit> CharUnitTable;
+    internal List<CharUnit> CharUnitTable;
     
     /// <summary>
     /// 将词库写入到文件(Unicode顺序)
     /// </summary>
     /// <param name="bw"></param>
-    internal void Serialize(System.IO.BinaryWriter bw) {
+    internal void Serialize(BinaryWriter bw) {
         bw.Write(this.Length);
         bw.Write(this.Count);
         bw.Write(this.Offset);
         bw.Write(this.Reserved);
-        for (int i = 0; (i < this.Count); i = (i + 1)) {
+        for (int i = 0; i < this.Count; i++) {
             this.CharUnitTable[i].Serialize(bw);
         }
         bw.Write(this.EndMark);
@@ -47,15 +47,15 @@ internal class CharDictionary {
     /// 从文件中读取词库(Unicode顺序)
     /// </summary>
     /// <param name="br"></param>
-    internal static CharDictionary Deserialize(System.IO.BinaryReader br) {
+    internal static CharDictionary Deserialize(BinaryReader br) {
         CharDictionary dictionary = new CharDictionary();
         br.ReadInt32();
         dictionary.Length = br.ReadInt32();
         dictionary.Count = br.ReadInt32();
         dictionary.Offset = br.ReadInt16();
         br.ReadBytes(dictionary.Reserved.Length);
-        dictionary.CharUnitTable = new System.Collections.Generic.List<CharUnit>();
-        for (int i = 0; (i < dictionary.Count); i = (i + 1)) {
+        dictionary.CharUnitTable = new List<CharUnit>();
+        for (int i = 0; i < dictionary.Count; i++) {
             dictionary.CharUnitTable.Add(CharUnit.Deserialize(br));
         }
         br.ReadInt16();
@@ -68,12 +68,12 @@ internal class CharDictionary {
     /// <param name="index"></param>
     /// <returns></returns>
     internal CharUnit GetCharUnit(int index) {
-        if ((index >= 0)) {
-            if ((index < this.Count)) {
+        if (index >= 0) {
+            if (index < this.Count) {
                 return this.CharUnitTable[index];
             }
         }
-        throw new System.ArgumentOutOfRangeException("index", AssemblyResource.IndexOutOfRange);
+        throw new ArgumentOutOfRangeException("index", AssemblyResource.IndexOutOfRange);
     }
     
     /// <summary>
@@ -83,7 +83,7 @@ internal class CharDictionary {
     /// <returns></returns>
     internal CharUnit GetCharUnit(char c) {
         CharMatcher matcher = new CharMatcher(c);
-        return this.CharUnitTable.Find(new System.Predicate<CharUnit>(matcher.Matches));
+        return this.CharUnitTable.Find(matcher.Matches);
     }
     
     /// <summary>
@@ -95,7 +95,4 @@ internal class CharDictionary {
     /// 结束标记
     /// </summary>
     internal readonly short EndMark = 32767;
-    
-    public CharDictionary() {
-    }
 }

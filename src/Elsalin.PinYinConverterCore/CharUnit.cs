@@ -31,13 +31,13 @@ internal class CharUnit {
     /// 从文件中读取汉字
     /// </summary>
     /// <param name="br"></param>
-    internal static CharUnit Deserialize(System.IO.BinaryReader br) {
+    internal static CharUnit Deserialize(BinaryReader br) {
         CharUnit charUnit = new CharUnit();
         charUnit.Char = br.ReadChar();
         charUnit.Category = br.ReadByte();
         charUnit.PinyinCount = br.ReadByte();
         charUnit.PinyinIndexList = new short[charUnit.PinyinCount];
-        for (int i = 0; (i < charUnit.PinyinCount); i = (i + 1)) {
+        for (int i = 0; i < charUnit.PinyinCount; i++) {
             charUnit.PinyinIndexList[i] = br.ReadInt16();
         }
         return charUnit;
@@ -47,11 +47,11 @@ internal class CharUnit {
     /// 将每个汉字写入到文件
     /// </summary>
     /// <param name="bw"></param>
-    internal void Serialize(System.IO.BinaryWriter bw) {
+    internal void Serialize(BinaryWriter bw) {
         bw.Write(this.Char);
         bw.Write(this.Category);
         bw.Write(this.PinyinCount);
-        for (int i = 0; (i < this.PinyinCount); i = (i + 1)) {
+        for (int i = 0; i < this.PinyinCount; i++) {
             bw.Write(this.PinyinIndexList[i]);
         }
     }
