@@ -12,9 +12,8 @@ internal class AssemblyResource {
     [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
     internal static global::System.Resources.ResourceManager ResourceManager {
         get {
-            if ((AssemblyResource.resourceMan == null)) {
-                global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("AssemblyResource", typeof(AssemblyResource).Assembly);
-                AssemblyResource.resourceMan = temp;
+            if (AssemblyResource.resourceMan == null) {
+                AssemblyResource.resourceMan = new global::System.Resources.ResourceManager("AssemblyResource", typeof(AssemblyResource).Assembly);
             }
             return AssemblyResource.resourceMan;
         }
